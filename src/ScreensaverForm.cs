@@ -187,7 +187,6 @@ namespace SeldaNor
         private void ScreensaverForm_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            var rec = new Rectangle(0, 0, ClientSize.Width, ClientSize.Height);
 
             DateTime now = GetNow();
             System.Console.WriteLine(now.Second * 1000 + now.Millisecond);
