@@ -116,8 +116,6 @@ namespace SeldaNor
             quadrante = Resources.quadrante;
             quadranteAcceso = Resources.quadrante_acceso;
 
-            lancettaMinuti = Resources.minuti;
-
             lancettaSecondi = Resources.piccoli_secondi;
             lancettaSecondiAcceso = Resources.piccoli_secondi_acceso;
 
